@@ -1,5 +1,6 @@
-// The server's part: asks AuthModule_HTTP to let in USER with PASSWORD.
+// The server's part: asks the module to let in USER with PASSWORD.
 #:project ../src/AuthModule_HTTP
+#:property PublishAot=false
 using Solbetec.AuthModules;
 
 var module = new AuthModule_HTTP();
