@@ -41,7 +41,7 @@ namespace Solbetec.AuthModules
 			try {
 				var wc = new System.Net.WebClient();
 				wc.Credentials = new System.Net.NetworkCredential(values["user"].FirstOrDefault(), values["password"].FirstOrDefault());
-				var res = wc.DownloadString("http://www.example.com/httpauth");
+				wc.DownloadString("http://www.example.com/httpauth");
 				//successfully got an page, so return 0 for success
 				logMessages = null;
 				return new AuthCode(CLDAPReturnCode.success);
